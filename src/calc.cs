@@ -35,7 +35,7 @@ namespace Pipe_CS
         /// <summary>
         /// Minimum diameter from a Hazen-Williams form, with cp in the role of the C coefficient.
         /// Example: rate 60 L/min gives N = 0.001 m^3/s. With cp 100 that gives Q = 1.626 *
-        /// (1e-5)^0.38, about 0.0209, and kappa = 5^0.205, about 1.39, so minDia_cal is about 29 mm
+        /// (1e-5)^0.38, about 0.0205, and kappa = 5^0.205, about 1.39, so minDia_cal is about 28.5 mm
         /// before it is rounded up to a table size.
         /// </summary>
         private double GetMinDia_Small(double rate, int type, int cp)
