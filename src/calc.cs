@@ -110,9 +110,7 @@ namespace Pipe_CS
                     }
                     break;
             }
-            double ret = tManager.GetPipeId(type, tmp_N);
-
-            return ret;
+            return tManager.GetPipeId(type, tmp_N);
         }
 
         /// <summary>
@@ -131,7 +129,7 @@ namespace Pipe_CS
         /// </summary>
         private double P_Loss_Large(double id_size,double rate, int cp)
         {
-            double a = 10.666 * Math.Pow((double)cp, -1.85);
+            double a = 10.666 * Math.Pow(cp, -1.85);
             double b = Math.Pow(id_size / 1000, -4.87);
             double c = Math.Pow(rate / 60000, 1.85);
 
