@@ -47,13 +47,13 @@ namespace Pipe_CS
             double kappa = Math.Pow(5, 0.205);
             double minDia_cal = Q * kappa * 1000;
 
-            PipeData tManager = new PipeData();
+            PipeData pipeData = new PipeData();
             double pipe_Id = 0;
             // A rate of 0 or less never reaches the pipe table and returns an inside diameter of
             // 0. CalcLoss then treats that as no loss.
             if (rate > 0)
             {
-                int tmp_N = tManager.GetPipeN(type, minDia_cal);
+                int tmp_N = pipeData.GetPipeN(type, minDia_cal);
 
                 // The table index is capped per type: 11 for type 1 and 14 for type 2. A required
                 // diameter above the largest allowed size therefore returns that capped size and
@@ -75,7 +75,7 @@ namespace Pipe_CS
                         break;
                 }
 
-                pipe_Id = tManager.GetPipeId(type, tmp_N);
+                pipe_Id = pipeData.GetPipeId(type, tmp_N);
             }
             return pipe_Id;
         }
@@ -88,9 +88,9 @@ namespace Pipe_CS
         private double GetMinDia_Large(double rate, int type)
         {
             double Q = rate / 60000;
-            double tmp = Math.Sqrt(4 * Q / (2 * Math.PI))*1000;
-            PipeData tManager = new PipeData();
-            int tmp_N = tManager.GetPipeN(type, tmp);
+            double minDia_cal = Math.Sqrt(4 * Q / (2 * Math.PI))*1000;
+            PipeData pipeData = new PipeData();
+            int tmp_N = pipeData.GetPipeN(type, minDia_cal);
 
             // The same caps as the small-pipe path apply, so both paths limit type 1 to index 11
             // and type 2 to index 14.
@@ -110,7 +110,7 @@ namespace Pipe_CS
                     }
                     break;
             }
-            return tManager.GetPipeId(type, tmp_N);
+            return pipeData.GetPipeId(type, tmp_N);
         }
 
         /// <summary>
